@@ -1,0 +1,10 @@
+// Stand-in for the hidden string table's stream helper: it decodes nothing and hands the stream on as it is.
+using System.IO;
+
+internal static class v
+{
+	public static Stream ep(Stream stream)
+	{
+		return stream;
+	}
+}
