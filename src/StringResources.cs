@@ -38,7 +38,7 @@ internal sealed class StringResources
 
 		private ResourceStringTable()
 		{
-			Stream stream = v.ep(Assembly.GetExecutingAssembly().GetManifestResourceStream(Decoder(0)));
+			Stream stream = ResourceStreamDecoder.Decode(Assembly.GetExecutingAssembly().GetManifestResourceStream(Decoder(0)));
 			long length = stream.Length;
 			BinaryReader reader = new BinaryReader(stream);
 			_strings = new Dictionary<int, string>();
