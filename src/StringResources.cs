@@ -4,9 +4,9 @@ using System.Reflection;
 
 internal sealed class StringResources
 {
-	public static string GetString(int offset)
+	public static string GetString(int key)
 	{
-		return ResourceStringTable.Instance.Lookup(offset);
+		return ResourceStringTable.Instance.Lookup(key);
 	}
 
 	public static string DecodeString(int key)
@@ -51,10 +51,10 @@ internal sealed class StringResources
 			}
 		}
 
-		public string Lookup(int offset)
+		public string Lookup(int key)
 		{
-			// An offset with no record throws KeyNotFoundException.
-			return _strings[offset];
+			// A key with no record throws KeyNotFoundException.
+			return _strings[key];
 		}
 	}
 
